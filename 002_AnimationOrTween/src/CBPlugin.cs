@@ -1,0 +1,10 @@
+public enum ADCVideoZoneType {
+    None,
+    Interstitial,
+    V4VC
+};
+public enum LightShaftsShadowmapMode
+{
+    Dynamic,
+    Static,
+}
