@@ -5,8 +5,8 @@ public class ChangeCar : MonoBehaviour
     public string selectedCar;
     public GameObject[] Cars;
     public CarGUI gui;
-    public DummyTarget DummyCameraTarget;
-    public DummyTarget DummyCameraTarget2;
+    public CarCamInteriorTarget DummyCameraTarget;
+    public CarCamInteriorTarget DummyCameraTarget2;
     public CarCamTarget CarCam1Target;
     public CarCamTarget CarCam2Target;
     public CarCamTarget CarCam3Target;

@@ -8,8 +8,7 @@ public class ChangeEnv : MonoBehaviour
 
     private void Awake()
     {
-        // The start value comes from Shared, not PlayerPrefs. The "SelectedEnv" key saved below
-        // only takes effect if Shared reads it.
+        // The start value comes from Shared, which reads the "SelectedEnv" key saved below.
         selectedEnv = Shared.Instance.env;
         SetSelectedEnv();
     }

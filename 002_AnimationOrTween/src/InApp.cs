@@ -187,7 +187,7 @@ public class InApp : MonoBehaviour {
 				Shared.Instance.setMultiplier(true);
 				multiplierBt.enabled = false;
 				// A zero duration to alpha 0 hides the multiplier button at once.
-				TweenAlpha.Begin(multiplierBt.gameObject, 0F, 0F);
+				TweenPanelAlpha.Begin(multiplierBt.gameObject, 0F, 0F);
 				break;
 		}
 	 }

@@ -35,9 +35,9 @@ protected override void OnUpdate (float factor, bool isFinished) { alpha = Mathf
 /// Start the tweening operation.
 /// </summary>
 
-static public TweenAlpha Begin (GameObject go, float duration, float alpha)
+static public TweenPanelAlpha Begin (GameObject go, float duration, float alpha)
 {
-TweenAlpha comp = UITweener.Begin<TweenAlpha>(go, duration);
+TweenPanelAlpha comp = UITweener.Begin<TweenPanelAlpha>(go, duration);
 comp.from = comp.alpha;
 comp.to = alpha;
 return comp;

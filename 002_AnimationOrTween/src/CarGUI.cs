@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class CarGUI : MonoBehaviour
+{
+    public TransformCarController car;
+}
