@@ -59,8 +59,7 @@ public static class Level
             TransformCarController controller = Cars[i].AddComponent<TransformCarController>();
             Make("Wheel", Cars[i].transform).AddComponent<CarWheel>().car = controller;
             Make("Body", Cars[i].transform).AddComponent<VehicleRenderers>();
-            camTargets[i] = With<CarCamTarget>("CarCam0" + (i + 1) + "Target");
-            camTargets[i].car = Cars[i];
+            camTargets[i] = Make("CarCamTarget", Cars[i].transform).AddComponent<CarCamTarget>();
             camTargets[i].YHeightFromCar = 2f;
             camTargets[i].ZDistanceFromCar = -6f;
         }
