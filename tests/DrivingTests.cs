@@ -37,14 +37,13 @@ public class DrivingTests
         Transform car = Level.Cars[0].transform;
         car.rotation = Quaternion.Euler(0f, 0f, 90f);
         CrossPlatformInput.SetAxis("Vertical", 1f);
-        Game.Frames(1);
+        Game.Frames(3);
 
-        // Offsets in world axes; each target turns by the car's rotation components as degrees.
+        // Offsets in world axes; each target takes the car's rotation and keeps it, frame after frame.
         Transform target = car.FindChild("CarCamTarget");
         Game.Near(car.position + new Vector3(0f, 2f, -6f), target.position);
-        Game.Near(car.rotation * Quaternion.Euler(0f, 0f, car.rotation.z), target.rotation);
-        Transform dummy = GameObject.Find("DummyCameraTarget").transform;
-        Game.Near(Quaternion.Euler(0f, 0f, car.rotation.z), dummy.rotation);
+        Game.Near(car.rotation, target.rotation);
+        Game.Near(car.rotation, GameObject.Find("DummyCameraTarget").transform.rotation);
     }
 
     [Fact]
@@ -56,7 +55,7 @@ public class DrivingTests
         body.localPosition = new Vector3(0f, 1f, 0f);
         body.localRotation = Quaternion.Euler(0f, 30f, 0f);
         Level.Cars[0].transform.position = new Vector3(3f, 0f, 0f);
-        Game.Frames(1);
+        Game.Frames(120);
         Game.Near(new Vector3(3f, 0f, 0f), body.position);
         Game.Near(Level.Cars[0].transform.rotation, body.rotation);
     }

@@ -1,8 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Reads the steering axes each frame but applies only a per-frame rotation; the car's position is
-/// not followed.
+/// Reads the steering axes each frame and turns with the car; the car's position is not followed.
 /// </summary>
 public class CarCamInteriorTarget : MonoBehaviour
 {
@@ -38,8 +37,6 @@ public class CarCamInteriorTarget : MonoBehaviour
 
 
 
-        // Rotation x and z are quaternion components (each in -1..1), not angles, and are applied
-        // again every frame as degrees.
-        transform.Rotate(car.transform.rotation.x, transform.rotation.y, car.transform.rotation.z);
+        transform.rotation = car.transform.rotation;
     }
 }

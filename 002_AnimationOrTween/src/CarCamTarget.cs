@@ -43,8 +43,6 @@ public class CarCamTarget : MonoBehaviour
 
 
 
-        // Adds the car's raw quaternion components as degrees every frame, so the rotation
-        // accumulates.
-        transform.Rotate(car.transform.rotation.x, car.transform.rotation.y, car.transform.rotation.z);
+        transform.rotation = car.transform.rotation;
     }
 }

@@ -20,9 +20,7 @@ mRot = mTrans.rotation;
 
 void Update ()
 {
-	// Lerp clamps t to 0..1, so at 60 fps (about 0.016 × 5000 = 80) the catch-up finishes in a
-	// single frame.
-	float delta = Time.deltaTime * 5000f;
+	float delta = Time.deltaTime * 5f;
 mAlpha = Mathf.Lerp(mAlpha, 1f, delta);
 
 // The else branch is reached only while mAlpha stays at or below 0.01, such as when deltaTime is
